@@ -787,7 +787,7 @@ namespace Last_Posts
         private string getSiteVersion()
         {
 
-            string src = GrabSource(@"https://sourceforge.net/projects/lastposts");
+            string src = GrabSource(settings.updateUrl);
             string toIsolate = "Last Update:";
             int iStart = src.IndexOf(toIsolate);
             src = src.Remove(0, iStart + toIsolate.Length);
@@ -853,7 +853,7 @@ namespace Last_Posts
                     switch (diag)
                     {
                         case DialogResult.Yes:
-                            new BrowseWindow("https://sourceforge.net/projects/lastposts/").Show();
+                            new BrowseWindow(settings.updateUrl).Show();
                             break;
                         case DialogResult.No:
                             break;
@@ -877,7 +877,7 @@ namespace Last_Posts
         }
         private void linkLabelVersion_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            openBrowser("https://sourceforge.net/projects/lastposts/", internalBrowser);
+            openBrowser(settings.updateUrl, internalBrowser);
         }
         private void checkMail()
         {
