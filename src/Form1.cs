@@ -20,7 +20,7 @@ namespace Last_Posts
             private string UserName = "null";
             private string searchURL = "egosearch";
             /*POST VARIABLES*/
-                private string postname;
+                private string postname = "";
                 private string postcount;
                 private string postlinkPosterProfile;
                 private string postLink;
@@ -428,7 +428,7 @@ namespace Last_Posts
                 return "Sign In!";
             }
             int i = src.IndexOf("[ ");
-            src = src.Substring(i + 1, src.IndexOf(" ]") - i - 1);
+            src = src.Substring(i + 2, src.IndexOf(" ]") - i - 2);
             return src;
         }
         public int grabMail()

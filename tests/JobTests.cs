@@ -30,7 +30,8 @@ namespace Last_Posts.Tests
                     "unread Can't sign in with \"remember me\" | 1 | 17 | demo | alice",
                     "read Old question about themes | 0 | 9 | demo | demo" },
                     app.List.Items.Cast<ListViewItem>().Select(Row));
-                Assert.Equal("Hello, demo", app.Field<ToolStripLabel>("toolStripLabel1").Text.Replace("  ", " "));
+                Assert.Equal("Hello, demo", app.Field<ToolStripLabel>("toolStripLabel1").Text);
+                Assert.Empty(Application.OpenForms.OfType<Toast>());
             });
         }
 
