@@ -28,13 +28,13 @@ namespace Last_Posts.Tests
             thread.Start();
         }
 
-        public static void Run(Action<Running> test)
+        public static void Run(Action<Running> test, string updateUrl = Running.Site + "projects/lastposts/")
         {
             Exception failure = null;
             ManualResetEvent done = new ManualResetEvent(false);
             work.Add(() =>
             {
-                try { using (Running app = new Running()) test(app); }
+                try { using (Running app = new Running(updateUrl)) test(app); }
                 catch (Exception e) { failure = e; }
                 done.Set();
             });
@@ -67,7 +67,7 @@ namespace Last_Posts.Tests
         Process forum;
         System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
 
-        public Running()
+        public Running(string updateUrl)
         {
             forum = Process.Start(new ProcessStartInfo("mono", "forum-stand-in.exe")
             {
@@ -80,15 +80,19 @@ namespace Last_Posts.Tests
             Class_Settings settings = new Class_Settings();
             settings.site = Site;
             settings.loginUrl = "ucp.php?mode=login";
-            settings.updateUrl = Site + "projects/lastposts/";
+            settings.updateUrl = updateUrl;
             settings.lastPost = "";
             settings.refreshes = 0;
             user.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) Answer(f); };
             user.Start();
-            Form = new Form1();
-            Form.Show();
-            Call("Form1_Activated", null, EventArgs.Empty);
-            Ui.WaitFor(() => List.Items.Count > 0);
+            try
+            {
+                Form = new Form1();
+                Form.Show();
+                Call("Form1_Activated", null, EventArgs.Empty);
+                Ui.WaitFor(() => List.Items.Count > 0);
+            }
+            catch { Dispose(); throw; } // a start that fails leaves no forum on the port
         }
 
         void Answer(Form dialog)
