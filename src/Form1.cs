@@ -449,6 +449,9 @@ namespace Last_Posts
                 StartI = src.IndexOf(str);
                 EndI = src.IndexOf(end);
             }
+            //no mail link: signed out
+            if (StartI == -1)
+                return 0;
 
             return Convert.ToInt32(src.Substring(StartI + str.Length, EndI-StartI-str.Length));
         }
@@ -508,6 +511,8 @@ namespace Last_Posts
                 source += thePage;
                 thePage = reader.ReadLine();
             }
+            reader.Close();
+            httpWResp.Close();
             return source;
         }
         private int convertMonthToNum(string month)
@@ -697,6 +702,8 @@ namespace Last_Posts
         private void Form1_Activated(object sender, EventArgs e)
         {
             resetList();
+            if (timeTillSleepActivated <= 0)
+                timeTillSleepActivated = 600;
             setListTimer.Enabled = true;
             sleepTimer.Enabled = true;
         }
@@ -821,7 +828,14 @@ namespace Last_Posts
             refreshes++;
             if (refreshes >= 25)
             {
-                needsUpdate = updateNeeded(getSiteVersion());
+                try
+                {
+                    needsUpdate = updateNeeded(getSiteVersion());
+                }
+                catch (WebException)
+                {
+                    //site unreachable: keep the last answer
+                }
                 refreshes = 0;
             }
 
@@ -839,7 +853,18 @@ namespace Last_Posts
         }
         private void askVistitUpdate(bool ask, bool notify)
         {
-            bool update = updateNeeded(getSiteVersion());
+            bool update;
+            try
+            {
+                update = updateNeeded(getSiteVersion());
+            }
+            catch (WebException)
+            {
+                //site unreachable: keep the last answer (settings.dated)
+                if (notify)
+                    MessageBox.Show("The update site could not be reached.");
+                return;
+            }
 
             if (update)
             {
@@ -965,7 +990,7 @@ namespace Last_Posts
         }
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
         #endregion
     }

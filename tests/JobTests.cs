@@ -139,6 +139,16 @@ namespace Last_Posts.Tests
                 Running.ClickLink(version);
                 Assert.Equal("http://localhost/projects/lastposts/", Running.Loaded(app.Opened<BrowseWindow>()));
             });
+
+            // The release page can't be reached: the program starts all the same, and says so when asked.
+            Ui.Run(app =>
+            {
+                Assert.Equal(new[] { "Login" }, app.Dialogs);
+                app.Field<ToolStripMenuItem>("checkForUpdateToolStripMenuItem").PerformClick();
+                Assert.Equal(2, app.Dialogs.Count);
+                for (int refresh = 0; refresh < 25; refresh++)
+                    app.Call("valuateRefresh");
+            }, "http://localhost:1/projects/lastposts/");
         }
 
         [Fact]
@@ -162,6 +172,7 @@ namespace Last_Posts.Tests
                 Assert.Equal("Login", logout.Text);
                 Assert.Equal("Hello, Sign In! -->", app.Field<ToolStripLabel>("toolStripLabel1").Text);
                 Ui.WaitFor(() => Running.Get("index.php").Contains("title=\"Login\""));
+                Ui.WaitFor(() => app.Field<LinkLabel>("linkLabelMail").Text == "Your Mail: 0");
 
                 logout.PerformClick();
                 Assert.Equal(new[] { "Outdated!", "Login", "Login" }, app.Dialogs);
@@ -206,6 +217,10 @@ namespace Last_Posts.Tests
                     app.Call("sleepTimer_Tick", null, EventArgs.Empty);
                 Assert.Equal("Sleep mode engaged.", label.Text);
                 Assert.False(app.Field<Timer>("setListTimer").Enabled);
+
+                app.Loading(() => app.Call("Form1_Activated", null, EventArgs.Empty));
+                app.Call("sleepTimer_Tick", null, EventArgs.Empty);
+                Assert.True(app.Field<Timer>("setListTimer").Enabled);
             });
         }
 
@@ -226,10 +241,9 @@ namespace Last_Posts.Tests
                 Assert.Equal("Show", show.Text);
 
                 int refreshes = app.Field<int>("refreshes");
-                app.Form.Close();
+                app.Field<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick();
                 Assert.Equal(refreshes, new Class_Settings().refreshes);
                 Assert.False(app.Field<NotifyIcon>("notifyIcon1").Visible);
-                app.Field<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick();
                 Assert.True(app.Form.IsDisposed);
             });
         }
