@@ -151,8 +151,7 @@ namespace Last_Posts
                 return false;
             }
             iStart = src.IndexOf(">");
-            string result = src;
-            result = result.Substring(0, iStart);
+            string result = src.Substring(0, iStart);
 
             currentPos = currentPos + iStart;
             if (result.IndexOf("unread") > 0)
@@ -262,7 +261,7 @@ namespace Last_Posts
         }
         public string grabPostcount()
         {
-            string src, srcz;
+            string src;
 
         
             int iStart, iEnd;
@@ -278,25 +277,24 @@ namespace Last_Posts
                     return "null";
                 }
 
-                srcz = src;
                 iStart = src.IndexOf("class=\"posts");
 
                 try
                 {
-                    srcz = srcz.Remove(0, iStart);
+                    src = src.Remove(0, iStart);
                 }
                 catch
                 {
                     return "null";
                 }
-                iEnd = srcz.IndexOf(">");
-                srcz = srcz.Substring(iEnd + 1, srcz.IndexOf("<") - iEnd-1);
-                currentPos = currentPos + srcz.IndexOf("<");
-                return srcz;
+                iEnd = src.IndexOf(">");
+                src = src.Substring(iEnd + 1, src.IndexOf("<") - iEnd-1);
+                currentPos = currentPos + src.IndexOf("<");
+                return src;
         }
         public string grabViews()
         {
-            string src, srcz;
+            string src;
 
             
             int iStart, iEnd;
@@ -312,25 +310,24 @@ namespace Last_Posts
                     return "null";
                 }
 
-                srcz = src;
                 iStart = src.IndexOf("class=\"views");
 
                 try
                 {
-                    srcz = srcz.Remove(0, iStart);
+                    src = src.Remove(0, iStart);
                 }
                 catch
                 {
                     return "null";
                 }
-                iEnd = srcz.IndexOf(">");
-                srcz = srcz.Substring(iEnd + 1, srcz.IndexOf("<") - iEnd - 1);
-                currentPos = currentPos + srcz.IndexOf("<");
-                return srcz;
+                iEnd = src.IndexOf(">");
+                src = src.Substring(iEnd + 1, src.IndexOf("<") - iEnd - 1);
+                currentPos = currentPos + src.IndexOf("<");
+                return src;
         }
         public string grabPoster()
         {
-            string src, srcz;
+            string src;
 
             
             int iStart, iEnd;
@@ -346,25 +343,24 @@ namespace Last_Posts
                     return "null";
                 }
 
-                srcz = src;
                 iStart = src.IndexOf("href=\"./memberlist.");
 
                 try
                 {
-                    srcz = srcz.Remove(0, iStart);
+                    src = src.Remove(0, iStart);
                 }
                 catch
                 {
                     return "null";
                 }   
-                iEnd = srcz.IndexOf(">");
-                srcz = srcz.Substring(iEnd + 1, srcz.IndexOf("<") - iEnd-1);
-                currentPos = currentPos + iStart + iEnd + srcz.IndexOf("<");
-                return srcz;
+                iEnd = src.IndexOf(">");
+                src = src.Substring(iEnd + 1, src.IndexOf("<") - iEnd-1);
+                currentPos = currentPos + iStart + iEnd + src.IndexOf("<");
+                return src;
         }
         public string grabLastposter()
         {
-            string src,srcz;
+            string src;
 
             
             int iStart, iEnd;
@@ -380,21 +376,20 @@ namespace Last_Posts
                     return "null";
                 }
 
-                srcz = src;
                 iStart = src.IndexOf("href=\"./memberlist.");
 
                 try
                 {
-                    srcz = srcz.Remove(0, iStart);
+                    src = src.Remove(0, iStart);
                 }
                 catch
                 {
                     return "null";
                 }   
-                iEnd = srcz.IndexOf(">");
-                srcz = srcz.Substring(iEnd + 1, srcz.IndexOf("<") - iEnd - 1);
-                currentPos = currentPos + srcz.IndexOf("<");
-                return srcz;
+                iEnd = src.IndexOf(">");
+                src = src.Substring(iEnd + 1, src.IndexOf("<") - iEnd - 1);
+                currentPos = currentPos + src.IndexOf("<");
+                return src;
 
         }
         public string grabLogout()
@@ -501,8 +496,6 @@ namespace Last_Posts
             HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(site);
             HttpWebResponse httpWResp = (HttpWebResponse)httpWReq.GetResponse();
 
-            string protocolVersion = httpWResp.ProtocolVersion.ToString();
-
             StreamReader reader = new StreamReader(httpWResp.GetResponseStream());
             string thePage = reader.ReadLine();
             string source = "null";
@@ -589,7 +582,7 @@ namespace Last_Posts
             if ((settings.lastPost != postname+"|"+postcount) && read == false && postname != "" && postname != "null")
             {
                 systrayIcon(true);
-                Toast x = new Toast(postlast, postname, "http://" + webBrowser1.Url.Host.ToString() + postLink,internalBrowser);
+                Toast x = new Toast(postlast, postname, "http://" + webBrowser1.Url.Host + postLink,internalBrowser);
                 x.Show();
                 settings.lastPost = (postname + "|" + postcount);
             }
@@ -643,7 +636,7 @@ namespace Last_Posts
         #region " USER CONTROL EVENTS "
         private void listView1_Click(object sender, EventArgs e)
         {
-            openBrowser("http://" + webBrowser1.Url.Host.ToString() + listView1.SelectedItems[0].SubItems[5].Text,internalBrowser);
+            openBrowser("http://" + webBrowser1.Url.Host + listView1.SelectedItems[0].SubItems[5].Text,internalBrowser);
 
         }
         private void logoutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -806,8 +799,7 @@ namespace Last_Posts
         }
         private bool updateNeeded(string dateToParse)
         {
-            string s = dateToParse;
-            string[] tokens = s.Split(' ');
+            string[] tokens = dateToParse.Split(' ');
 
             string monthT = tokens[0];
             int dayT = Convert.ToInt32(tokens[1]);
