@@ -62,7 +62,7 @@ namespace Last_Posts
 
             MakeWindow(window, DisableLowerWindows);
         }
-        private void MakeWindow(Form window, bool dialog, bool alwaysTop, bool DisableLowerWindows, bool manual, int xCord, int yCord)
+        private void MakeWindow(Form window, bool TaskBar, bool alwaysTop, bool DisableLowerWindows, bool manual, int xCord, int yCord)
         {
             if (manual)
             {
@@ -73,7 +73,7 @@ namespace Last_Posts
             {
                 window.StartPosition = FormStartPosition.CenterScreen;
             }
-            MakeWindow(window, dialog, alwaysTop, DisableLowerWindows);
+            MakeWindow(window, TaskBar, alwaysTop, DisableLowerWindows);
         }
         public Form1()
         {
@@ -82,7 +82,7 @@ namespace Last_Posts
             Url = settings.site;
             
             refreshes = settings.refreshes;
-            askVistitUpdate(true, false);
+            askVisitUpdate(true, false);
             needsUpdate = settings.dated;
 
             Form c = new LoginWindow(Url + settings.loginUrl);
@@ -678,7 +678,7 @@ namespace Last_Posts
         }
         private void checkForUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            askVistitUpdate(true, true);
+            askVisitUpdate(true, true);
         }
         #endregion
         
@@ -843,7 +843,7 @@ namespace Last_Posts
                 linkLabelVersion.LinkColor = Color.DodgerBlue;
             }
         }
-        private void askVistitUpdate(bool ask, bool notify)
+        private void askVisitUpdate(bool ask, bool notify)
         {
             bool update;
             try
